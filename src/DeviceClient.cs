@@ -64,6 +64,9 @@ namespace com.mirolia.device
                 {
                     return sslPolicyErrors == SslPolicyErrors.None;
                 };
+            // Set before the window exists: changing it once the window is created recreates the
+            // window, and Mono then raises OnLoad a second time, building every control twice.
+            ShowInTaskbar = false;
             trayMenu = new ContextMenu();
             trayMenu.MenuItems.Add("Show", OnShow);
             trayMenu.MenuItems.Add("Exit", OnExit);
@@ -110,7 +113,7 @@ namespace com.mirolia.device
             // The designer controls are created here rather than in the constructor, so no control
             // exists until the form first loads.
             InitializeComponent();
-            Visible = false; // Hide form window.
+            BeginInvoke(new MethodInvoker(Hide)); // Hide form window once it has been shown.
             ShowInTaskbar = false; // Remove from taskbar.
             base.OnLoad(e);
             setupComboData();
