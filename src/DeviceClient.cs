@@ -630,10 +630,8 @@ namespace com.mirolia.device
                             // default of 1 every reading is sent on its own.
                             if (scaleSample == port.sampleSize)
                             {
-                                // Integer division happens before Math.Round, so the result is
-                                // truncated. For example, 3 samples totalling 1001 give 333, not
-                                // 333.67 rounded to 334.
-                                String avgWeight = Math.Round((double)(scaleTotalSample / scaleSample)).ToString();
+                                // The average is rounded, so 3 samples totalling 1001 give 334.
+                                String avgWeight = Math.Round((double)scaleTotalSample / scaleSample).ToString();
                                 scaleSample = 0;
                                 scaleTotalSample = 0;
                                 setScaleText(avgWeight, port.device, port.PortName);
@@ -1331,12 +1329,12 @@ namespace com.mirolia.device
                 foreach (string f in Directory.GetFiles(MiroliaPort.path))
                 {
                     // Saved port files are found by containing "COM" and ending ".txt". The port
-                    // name is the text between the last backslash and the first underscore in the
-                    // full path, so an underscore anywhere in the directory path breaks it.
+                    // name is the text between the last backslash and the first underscore after
+                    // it.
                     if (f.IndexOf("COM") != -1 && (f.EndsWith(".txt")))
                     {
                         int start = f.LastIndexOf("\\") + 1;
-                        int length = f.IndexOf("_") - start;
+                        int length = f.IndexOf("_", start) - start;
                         MiroliaPort port = MiroliaPort.loadPortFromFile(f.Substring(start, length));
                         if (port != null && port.PortName != null)
                         {
