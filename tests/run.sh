@@ -1,0 +1,18 @@
+#!/usr/bin/env bash
+# The test command: builds everything (installing what is missing), then runs every test under
+# Xvfb, with a throwaway HOME that holds the https stand-in's certificate and trusts its CA.
+set -eu
+cd "$(dirname "$0")/.."
+bash build.sh
+export XAUTHORITY=${XAUTHORITY:-$HOME/.Xauthority}
+home=$(mktemp -d)
+trap 'rm -rf "$home"' EXIT
+bash stubs/cie-server/certs.sh "$home" 8443
+export HOME=$home MONO_IOMAP=all CIE_SERVER=$PWD/stubs/cie-server/bin/Debug/net48/cie-server.exe
+export LD_PRELOAD=$PWD/stubs/serial-line/modem-ioctl.so
+cd tests/bin/Debug/net48
+if [ -n "${DISPLAY:-}" ]; then
+    mono DeviceClient.Tests.exe -noColor "$@"
+else
+    xvfb-run -a mono DeviceClient.Tests.exe -noColor "$@"
+fi
