@@ -22,6 +22,7 @@ namespace com.mirolia.device.tests
         private static readonly String configFile = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile;
         private static readonly String firstConfig = File.ReadAllText(configFile);
         private static readonly HashSet<Form> seenBalloons = new HashSet<Form>();
+        private static readonly List<String> balloons = new List<String>();
         public readonly DeviceClient form;
         public readonly Server server;
         public readonly String folder = newFolder();
@@ -37,11 +38,10 @@ namespace com.mirolia.device.tests
             File.WriteAllText(configFile, firstConfig);
             MiroliaPort.path = (portFolder ?? folder) + "\\";
             server = withServer ? new Server("http://localhost:8080/mbtcie/") : null;
-            foreach (Form f in openForms())
-            {
-                seenBalloons.Add(f);
-            }
+            noteBalloons(null, null);
+            balloons.Clear();
             form = new DeviceClient();
+            get<NotifyIcon>("trayIcon").BalloonTipShown += noteBalloons;
             form.Show();
             pump(() => !form.Visible);
             if (withServer)
@@ -64,7 +64,12 @@ namespace com.mirolia.device.tests
 
         public void click(String handler)
         {
-            typeof(DeviceClient).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new Object[] { form, EventArgs.Empty });
+            call(handler, form, EventArgs.Empty);
+        }
+
+        public Object call(String method, params Object[] args)
+        {
+            return typeof(DeviceClient).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
         }
 
         public static String config(String key)
@@ -73,16 +78,16 @@ namespace com.mirolia.device.tests
         }
 
         // Selects the line's port in the Ports list, fills the port panel and presses Save.
-        public MiroliaPort save(SerialLine line, String device, Action settings = null)
+        public MiroliaPort save(String portName, String device, Action settings = null)
         {
-            select(line.device);
+            select(portName);
             get<ComboBox>("cmbDevice").SelectedItem = device;
             if (settings != null)
             {
                 settings();
             }
             Assert.Equal(new[] { "Save Successful" }, answer("OK", () => click("btnSave_Click")));
-            return get<Dictionary<String, MiroliaPort>>("ports")[line.device];
+            return get<Dictionary<String, MiroliaPort>>("ports")[portName];
         }
 
         public void select(String portName)
@@ -96,20 +101,32 @@ namespace com.mirolia.device.tests
             click("cmbPorts_SelectionChangeCommitted");
         }
 
-        // Waits for a tray balloon with this title shown since the last one found.
-        public bool balloon(String title, int ms = 10000)
+        // Notes the title of each tray balloon as it is shown; Mono closes a balloon when the next
+        // one is shown.
+        private static void noteBalloons(Object sender, EventArgs e)
         {
-            return pump(() =>
+            lock (balloons)
             {
                 foreach (Form f in openForms())
                 {
-                    if (f.GetType().Name == "BalloonWindow" && !seenBalloons.Contains(f) && (String)f.GetType().GetProperty("Title", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f) == title)
+                    if (f.GetType().Name == "BalloonWindow" && seenBalloons.Add(f))
                     {
-                        seenBalloons.Add(f);
-                        return true;
+                        balloons.Add((String)f.GetType().GetProperty("Title").GetValue(f));
                     }
                 }
-                return false;
+            }
+        }
+
+        // Waits for a tray balloon with this title, shown since the last one found.
+        public static bool balloon(String title, int ms = 10000)
+        {
+            return pump(() =>
+            {
+                noteBalloons(null, null);
+                lock (balloons)
+                {
+                    return balloons.Remove(title);
+                }
             }, ms);
         }
 
@@ -223,8 +240,11 @@ namespace com.mirolia.device.tests
 
         public void Dispose()
         {
-            process.Kill();
-            process.WaitForExit();
+            if (!process.HasExited)
+            {
+                process.Kill();
+                process.WaitForExit();
+            }
         }
     }
 
