@@ -1428,8 +1428,23 @@ namespace com.mirolia.device
 
         private void sendTestMessage()
         {
-            trayIcon.ShowBalloonTip(DELAY, "Attempting to Communicate to Server", "The client is attempting to communicate to the server.", ToolTipIcon.Info);
+            showBalloon("Attempting to Communicate to Server", "The client is attempting to communicate to the server.", ToolTipIcon.Info);
             sendMessage("TEST_DEVICE", connectionCheck);
+        }
+
+        private void showBalloon(String title, String text, ToolTipIcon icon)
+        {
+            // Mono draws a balloon as a window of the calling thread, and X11 windows made and
+            // closed from several threads can crash it, so the check's thread hands its balloons
+            // to the form's thread.
+            if (InvokeRequired)
+            {
+                BeginInvoke(new Action<String, String, ToolTipIcon>(showBalloon), title, text, icon);
+            }
+            else
+            {
+                trayIcon.ShowBalloonTip(DELAY, title, text, icon);
+            }
         }
 
         private void sendMessage(String device, String message)
@@ -1469,7 +1484,7 @@ namespace com.mirolia.device
                 // appears on the first success after an error and on every check message.
                 if (!showServerConnectionError || isTest)
                 {
-                    trayIcon.ShowBalloonTip(DELAY, "Successfully Communicated to Server", "The connection to the server has been established.", ToolTipIcon.Info);
+                    showBalloon("Successfully Communicated to Server", "The connection to the server has been established.", ToolTipIcon.Info);
                 }
                 serverConnectionError = false;
                 showServerConnectionError = true;
@@ -1483,7 +1498,7 @@ namespace com.mirolia.device
                 // success, so repeated readings do not flood the tray.
                 if (showServerConnectionError || isTest)
                 {
-                    trayIcon.ShowBalloonTip(DELAY, "Error Communicating to Server", "The Host/Url for the server may be incorrect or the server is not started.", ToolTipIcon.Error);
+                    showBalloon("Error Communicating to Server", "The Host/Url for the server may be incorrect or the server is not started.", ToolTipIcon.Error);
                 }
                 showServerConnectionError = false;
             }
