@@ -44,9 +44,11 @@ namespace com.mirolia.device.tests
             get<NotifyIcon>("trayIcon").BalloonTipShown += noteBalloons;
             form.Show();
             pump(() => !form.Visible);
-            if (withServer)
+            // The connection check's balloon is the last thing the check's thread does.
+            if (!balloon(withServer ? "Successfully Communicated to Server" : "Error Communicating to Server"))
             {
-                Assert.True(pump(() => get<bool>("serviceInitialized")), "connection check");
+                Dispose();
+                Assert.Fail("connection check");
             }
         }
 
@@ -221,6 +223,7 @@ namespace com.mirolia.device.tests
                 }
             };
             process.BeginOutputReadLine();
+            AppDomain.CurrentDomain.ProcessExit += (sender, e) => Dispose();
             Assert.True(received("listening on " + prefix), "server stand-in started");
         }
 
@@ -232,9 +235,14 @@ namespace com.mirolia.device.tests
 
         public int count(String line)
         {
+            return all().Count(l => l == line);
+        }
+
+        public String[] all()
+        {
             lock (lines)
             {
-                return lines.Count(l => l == line);
+                return lines.ToArray();
             }
         }
 

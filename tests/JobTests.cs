@@ -86,6 +86,7 @@ namespace com.mirolia.device.tests
                     client.click("btnConnect_Click");
                     Assert.Equal("https://localhost:8443", Client.config("host"));
                     Assert.True(secure.received("Dock1|TEST_DEVICE|CONNECTION CHECK"));
+                    Assert.True(Client.balloon("Successfully Communicated to Server"));
                 }
                 finally
                 {
@@ -99,7 +100,6 @@ namespace com.mirolia.device.tests
         {
             using (Client client = new Client())
             {
-                Assert.True(Client.balloon("Successfully Communicated to Server"));
                 client.click("btnTestMsg_Click");
                 Assert.True(Client.pump(() => client.server.count("Dock1|TEST_DEVICE|CONNECTION CHECK") == 2));
                 Assert.True(Client.balloon("Successfully Communicated to Server"));
@@ -255,9 +255,8 @@ namespace com.mirolia.device.tests
                 {
                     ckLogging.Checked = true;
                     line.send(port, "123\r\n");
-                    client.select("/dev/null");
-                    client.get<TextBox>("txtBaudRate").Text = "fast";
-                    Assert.Equal(new[] { "Save Failed" }, Client.answer("OK", () => client.click("btnSave_Click")));
+                    client.save(client.folder + "/none", "Scale");
+                    Assert.True(Client.balloon("Port in use"), "the port that can't open");
                     ckLogging.Checked = false;
                     line.send(port, "456\r\n");
                     Assert.True(client.server.received("Dock1|RFID|456"));

@@ -8,9 +8,10 @@ export XAUTHORITY=${XAUTHORITY:-$HOME/.Xauthority}
 home=$(mktemp -d)
 trap 'rm -rf "$home"' EXIT
 bash stubs/cie-server/certs.sh "$home" 8443
-export HOME=$home MONO_IOMAP=all CIE_SERVER=$PWD/stubs/cie-server/bin/Debug/net48/cie-server.exe
+export HOME=$home MONO_IOMAP=all MONO_WINFORMS_XIM_STYLE=disabled CIE_SERVER=$PWD/stubs/cie-server/bin/Debug/net48/cie-server.exe
 export LD_PRELOAD=$PWD/stubs/serial-line/modem-ioctl.so
 cd tests/bin/Debug/net48
+cp ../../../../src/App.config DeviceClient.Tests.exe.config
 if [ -n "${DISPLAY:-}" ]; then
     mono DeviceClient.Tests.exe -noColor "$@"
 else
