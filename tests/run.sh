@@ -6,10 +6,11 @@ cd "$(dirname "$0")/.."
 bash build.sh
 export XAUTHORITY=${XAUTHORITY:-$HOME/.Xauthority}
 home=$(mktemp -d)
-trap 'rm -rf "$home"' EXIT
 bash stubs/cie-server/certs.sh "$home" 8443
-export HOME=$home MONO_IOMAP=all MONO_WINFORMS_XIM_STYLE=disabled CIE_SERVER=$PWD/stubs/cie-server/bin/Debug/net48/cie-server.exe
+export HOME=$home TMPDIR=$home MONO_IOMAP=all MONO_WINFORMS_XIM_STYLE=disabled CIE_SERVER=$PWD/stubs/cie-server/bin/Debug/net48/cie-server.exe
 export LD_PRELOAD=$PWD/stubs/serial-line/modem-ioctl.so
+# Stand-ins and serial lines that a crashed test left running are stopped with the run.
+trap 'pkill -f "$CIE_SERVER|$home" || true; rm -rf "$home"' EXIT
 cd tests/bin/Debug/net48
 cp ../../../../src/App.config DeviceClient.Tests.exe.config
 if [ -n "${DISPLAY:-}" ]; then
