@@ -126,23 +126,32 @@ namespace com.mirolia.device.tests
         }
 
         [Fact]
-        public void serverDownDropsReadingsUntilRetryTickThenSendsAgain()
+        public void readingsWaitForConnectionCheckAndAfterFailedSendForRetryTick()
         {
-            using (Client client = new Client())
+            using (Client client = new Client(false))
             using (SerialLine line = new SerialLine(client.folder))
             {
                 MiroliaPort port = client.save(line.device, "RFID");
-                client.server.Dispose();
-                line.send(port, "111\r\n");
+                using (Server server = new Server("http://localhost:8080/mbtcie/"))
+                {
+                    line.send(port, "111\r\n");
+                    client.click("attemptReconnection");
+                    line.send(port, "112\r\n");
+                    client.click("btnTestMsg_Click");
+                    line.send(port, "222\r\n");
+                    Assert.True(server.received("Dock1|RFID|222"), "sent once the check has succeeded");
+                    Assert.DoesNotContain(server.all(), l => l.StartsWith("Dock1|RFID|11"));
+                }
+                line.send(port, "333\r\n");
                 Assert.True(Client.balloon("Error Communicating to Server"));
                 using (Server again = new Server("http://localhost:8080/mbtcie/"))
                 {
-                    line.send(port, "222\r\n");
+                    line.send(port, "444\r\n");
                     client.click("attemptReconnection");
-                    line.send(port, "333\r\n");
-                    Assert.True(again.received("Dock1|RFID|333"));
+                    line.send(port, "555\r\n");
+                    Assert.True(again.received("Dock1|RFID|555"), "sent after the retry tick");
                     Assert.True(Client.balloon("Successfully Communicated to Server"));
-                    Assert.Equal(0, again.count("Dock1|RFID|222"));
+                    Assert.Equal(0, again.count("Dock1|RFID|444"));
                 }
             }
         }
