@@ -196,6 +196,7 @@ namespace com.mirolia.device.tests
         public void Dispose()
         {
             form.Dispose();
+            File.WriteAllText(configFile, firstConfig);
             if (server != null)
             {
                 server.Dispose();
