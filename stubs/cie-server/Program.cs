@@ -1,3 +1,8 @@
+// Stand-in for the server's SOAP web service, which can't be had here. It serves only
+// sendDeviceMessage: each request's token, device and message are printed as one line
+// "token|device|message" and answered with return true. Any other operation gets a SOAP
+// fault. The prefix is the first argument (http://localhost:8080/mbtcie/ by default); an
+// https prefix takes its certificate from $HOME/.config/.mono/httplistener/PORT.cer and .pvk.
 using System;
 using System.IO;
 using System.Net;
@@ -6,11 +11,6 @@ using System.Xml;
 
 namespace com.mirolia.device.stubs
 {
-    // Stand-in for the server's SOAP web service, which can't be had here. It serves only
-    // sendDeviceMessage: each request's token, device and message are printed as one line
-    // "token|device|message" and answered with return true. Any other operation gets a SOAP
-    // fault. The prefix is the first argument (http://localhost:8080/mbtcie/ by default); an
-    // https prefix takes its certificate from $HOME/.config/.mono/httplistener/PORT.cer and .pvk.
     static class Program
     {
         private const String soapNs = "http://schemas.xmlsoap.org/soap/envelope/";
