@@ -959,10 +959,8 @@ namespace com.mirolia.device
 
         private void closeOpenPorts()
         {
-            String[] ports = SerialPort.GetPortNames();
-            foreach (String port in ports)
+            foreach (MiroliaPort serEx in ports.Values)
             {
-                SerialPort serEx = new SerialPort(port);
                 try
                 {
                     if (serEx.IsOpen)
@@ -1061,7 +1059,7 @@ namespace com.mirolia.device
                 try
                 {
                     trayIcon.ShowBalloonTip(DELAY, "Closing Port", "Port: " + port.PortName + " is being closed due to error while attempting to connect.", ToolTipIcon.Warning);
-                    // After a failed open the port is closed and unhooked, but it stays in ports.
+                    // After a failed open the port stays in ports with its handler hooked.
                     closePort(port);
                 }
                 catch (Exception ex2)
@@ -1089,13 +1087,19 @@ namespace com.mirolia.device
             {
                 closeAndRemoveHandlers(port);
                 ports.Remove(port.PortName);
+                // A port that was already closed still has its handler hooked, so it is unhooked
+                // here before its entry goes.
+                if (handlers.ContainsKey(port.PortName))
+                {
+                    port.DataReceived -= handlers[port.PortName];
+                }
                 handlers.Remove(port.PortName);
             }
         }
 
         /// <summary>
-        /// Nothing is done for a port that is already closed. Its handler entry then stays in
-        /// handlers, and a later handlers.Add for the same name throws.
+        /// Nothing is done for a port that is already closed. Its handler then stays hooked and in
+        /// handlers until removePort unhooks it.
         /// </summary>
         private void closeAndRemoveHandlers(MiroliaPort p)
         {
@@ -1153,12 +1157,10 @@ namespace com.mirolia.device
             String output = "";
             if (input != null && input.Length > 0)
             {
-                // The "EP: " prefix is stripped only when it appears after position 0. At position
-                // 0 the marker stays, and its hex letters 'E' and the spaces are handled by
-                // cleanHexData below.
+                // The "EP: " prefix and anything before it are stripped, wherever it appears.
                 int index = input.IndexOf("EP: ");
 
-                if (index > 0) {
+                if (index >= 0) {
                     output = input.Substring(index + 4);
                 }
                 else {

@@ -199,6 +199,7 @@ namespace com.mirolia.device.tests
         public void uhfReadingIsShownAndSent()
         {
             Assert.Equal("DD9014000000000", read("UHF", "EPC EP: 3008 33B2 DDD9 0140 0000 0000\r\n", "txtUHF", "DD9014000000000"));
+            Assert.Equal("DD9014000000000", read("UHF", "EP: 3008 33B2 DDD9 0140 0000 0000\r\n", "txtUHF", "DD9014000000000"));
         }
 
         [Fact]
