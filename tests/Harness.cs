@@ -224,7 +224,6 @@ namespace com.mirolia.device.tests
                 }
             };
             process.BeginOutputReadLine();
-            AppDomain.CurrentDomain.ProcessExit += (sender, e) => Dispose();
             Assert.True(received("listening on " + prefix), "server stand-in started");
         }
 
