@@ -61,7 +61,7 @@ namespace com.mirolia.device
         private System.Windows.Forms.Timer reconnectTimer;
         private System.Windows.Forms.Label label19;
         private System.Windows.Forms.TextBox txtUHF;
-        private System.Windows.Forms.Timer timer2;
+        private System.Windows.Forms.Timer portTimer;
         private System.Windows.Forms.Label label20;
         private System.Windows.Forms.NumericUpDown numPortTimeout;
         private System.Windows.Forms.TextBox txtTruckScale;
@@ -140,7 +140,7 @@ namespace com.mirolia.device
             this.btnUpdateLocation = new System.Windows.Forms.Button();
             this.txtSvrPort = new System.Windows.Forms.TextBox();
             this.reconnectTimer = new System.Windows.Forms.Timer(this.components);
-            this.timer2 = new System.Windows.Forms.Timer(this.components);
+            this.portTimer = new System.Windows.Forms.Timer(this.components);
             this.panel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.numPortTimeout)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.numBufferTime)).BeginInit();
@@ -775,11 +775,11 @@ namespace com.mirolia.device
             this.reconnectTimer.Interval = 30000;
             this.reconnectTimer.Tick += new System.EventHandler(this.attemptReconnection);
             // 
-            // timer2
+            // portTimer
             // 
-            this.timer2.Enabled = true;
-            this.timer2.Interval = 15000;
-            this.timer2.Tick += new System.EventHandler(this.timer2_Tick);
+            this.portTimer.Enabled = true;
+            this.portTimer.Interval = 15000;
+            this.portTimer.Tick += new System.EventHandler(this.portTimer_Tick);
             // 
             // DeviceClient
             // 

@@ -143,7 +143,7 @@ namespace com.mirolia.device
                 
             }
             reconnectTimer.Start();
-            timer2.Start();
+            portTimer.Start();
         }
 
         private void addToolTip()
@@ -460,7 +460,7 @@ namespace com.mirolia.device
                     if (data != null && data.Length > 0)
                     {
                         // This event text from the reader closes the port, and the reading is not
-                        // forwarded. The idle timer (timer2) will try to reopen the port on a
+                        // forwarded. The idle timer (portTimer) will try to reopen the port on a
                         // later tick.
                         if (data.Contains("#@EVT0002"))
                         {
@@ -959,19 +959,19 @@ namespace com.mirolia.device
 
         private void closeOpenPorts()
         {
-            foreach (MiroliaPort serEx in ports.Values)
+            foreach (MiroliaPort port in ports.Values)
             {
                 try
                 {
-                    if (serEx.IsOpen)
+                    if (port.IsOpen)
                     {
-                        serEx.Close();
+                        port.Close();
                     }
                 }
                 catch (UnauthorizedAccessException e)
                 {
                     handleError(e);
-                    trayIcon.ShowBalloonTip(DELAY, "Port in use", "Port: " + serEx.PortName + " is in use by another process.  Release this port up in order to connect", ToolTipIcon.Warning);
+                    trayIcon.ShowBalloonTip(DELAY, "Port in use", "Port: " + port.PortName + " is in use by another process.  Release this port up in order to connect", ToolTipIcon.Warning);
                 }
             }
         }
@@ -980,72 +980,72 @@ namespace com.mirolia.device
         {
             // The handler is hooked up and the port recorded before Open, so a port that fails to
             // open is still in the map. The idle timer will keep retrying it.
-            SerialDataReceivedEventHandler data = null;
+            SerialDataReceivedEventHandler handler = null;
             if (port.device == "TruckScale")
             {
-                data = new SerialDataReceivedEventHandler(serialPortTruckScale_DataReceived);
-                port.DataReceived += data;
+                handler = new SerialDataReceivedEventHandler(serialPortTruckScale_DataReceived);
+                port.DataReceived += handler;
                 truckScalePort = port;
                 addToPorts(port.PortName, truckScalePort);
                 // handlers.Add throws if this port name is already present. Callers remove the old
                 // entry first, through removePort or addToPorts.
-                handlers.Add(port.PortName, data);
+                handlers.Add(port.PortName, handler);
             }
             if (port.device == "Scale")
             {
-                data = new SerialDataReceivedEventHandler(serialPortScale_DataReceived);
-                port.DataReceived += data;
+                handler = new SerialDataReceivedEventHandler(serialPortScale_DataReceived);
+                port.DataReceived += handler;
                 scalePort = port;
                 addToPorts(port.PortName, scalePort);
-                handlers.Add(port.PortName, data);
+                handlers.Add(port.PortName, handler);
             }
             if (port.device == "RFID")
             {
-                data = new SerialDataReceivedEventHandler(serialPortRFID_DataReceived);
-                port.DataReceived += data;
+                handler = new SerialDataReceivedEventHandler(serialPortRFID_DataReceived);
+                port.DataReceived += handler;
                 rfidPort = port;
                 addToPorts(port.PortName, rfidPort);
-                handlers.Add(port.PortName, data);
+                handlers.Add(port.PortName, handler);
             }
             if (port.device == "UHF")
             {
-                data = new SerialDataReceivedEventHandler(serialPortUHF_DataReceived);
-                port.DataReceived += data;
+                handler = new SerialDataReceivedEventHandler(serialPortUHF_DataReceived);
+                port.DataReceived += handler;
                 uhfPort = port;
                 addToPorts(port.PortName, uhfPort);
-                handlers.Add(port.PortName, data);
+                handlers.Add(port.PortName, handler);
             }
             if (port.device == "Barcode")
             {
-                data = new SerialDataReceivedEventHandler(serialPortBar_DataReceived);
-                port.DataReceived += data;
+                handler = new SerialDataReceivedEventHandler(serialPortBar_DataReceived);
+                port.DataReceived += handler;
                 barcodePort = port;
                 addToPorts(port.PortName, barcodePort);
-                handlers.Add(port.PortName, data);
+                handlers.Add(port.PortName, handler);
             }
             if (port.device == "Hip")
             {
-                data = new SerialDataReceivedEventHandler(serialPortHeight_DataReceived);
-                port.DataReceived += data;
+                handler = new SerialDataReceivedEventHandler(serialPortHeight_DataReceived);
+                port.DataReceived += handler;
                 heightPort = port;
                 addToPorts(port.PortName, heightPort);
-                handlers.Add(port.PortName, data);
+                handlers.Add(port.PortName, handler);
             }
             if (port.device == "Temperature")
             {
-                data = new SerialDataReceivedEventHandler(serialPortTemp_DataReceived);
-                port.DataReceived += data;
+                handler = new SerialDataReceivedEventHandler(serialPortTemp_DataReceived);
+                port.DataReceived += handler;
                 tempPort = port;
                 addToPorts(port.PortName, tempPort);
-                handlers.Add(port.PortName, data);
+                handlers.Add(port.PortName, handler);
             }
             if (port.device == "GPS")
             {
-                data = new SerialDataReceivedEventHandler(serialPortGPS_DataReceived);
-                port.DataReceived += data;
+                handler = new SerialDataReceivedEventHandler(serialPortGPS_DataReceived);
+                port.DataReceived += handler;
                 gpsPort = port;
                 addToPorts(port.PortName, gpsPort);
-                handlers.Add(port.PortName, data);
+                handlers.Add(port.PortName, handler);
             }
             try
             {
@@ -1838,7 +1838,7 @@ namespace com.mirolia.device
             Clipboard.SetText(txtToken.Text);
         }
 
-        private void timer2_Tick(object sender, EventArgs e)
+        private void portTimer_Tick(object sender, EventArgs e)
         {
             foreach (var port in ports)
             {

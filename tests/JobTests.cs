@@ -283,7 +283,7 @@ namespace com.mirolia.device.tests
             {
                 MiroliaPort port = client.save(line.device, "RFID", () => client.get<NumericUpDown>("numPortTimeout").Value = 1);
                 port.lastReadTime = DateTime.Now.AddSeconds(-2);
-                client.click("timer2_Tick");
+                client.click("portTimer_Tick");
                 Assert.True(Client.balloon("Closed Port"), "idle port closed");
                 Assert.True(Client.balloon("Re-Opened Port"), "closed port reopened");
                 Assert.True(port.IsOpen && port.lastReadTime > DateTime.Now.AddSeconds(-1), "open and idle time reset");
