@@ -11,7 +11,7 @@ using Xunit;
 
 namespace com.mirolia.device.tests
 {
-    // One test for each job of shared/JOBS.md, from its start to its result.
+    // One test for each thing the program does, from its start to its result.
     public class JobTests
     {
         [Fact]
