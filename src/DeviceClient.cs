@@ -942,8 +942,7 @@ namespace com.mirolia.device
 
         private void setupComboData()
         {
-            String[] ports = SerialPort.GetPortNames();
-            foreach (String port in ports)
+            foreach (String port in SerialPort.GetPortNames())
             {
                 cmbPorts.Items.Add(port);
             }
@@ -1541,7 +1540,7 @@ namespace com.mirolia.device
             lblPortProps.Text = (string)cmbPorts.SelectedItem;
             cmbDevice.SelectedItem = p.device;
             cmbScaleIndicator.SelectedItem = p.scaleIndicator;
-            txtBaudRate.Text = (String)p.BaudRate.ToString();
+            txtBaudRate.Text = p.BaudRate.ToString();
             numDataBits.Value = p.DataBits;
             numSample.Value = p.sampleSize;
             cmbHandShake.SelectedItem = p.Handshake;
@@ -1592,7 +1591,7 @@ namespace com.mirolia.device
             // A non-numeric baud rate throws here. btnSave_Click catches it after the old port has
             // already been removed.
             port.BaudRate = Int32.Parse(txtBaudRate.Text);
-            port.readLine = (bool)ckReadLine.Checked;
+            port.readLine = ckReadLine.Checked;
             port.bufferTime = (int)numBufferTime.Value;
             port.portTimeout = (int)numPortTimeout.Value;
             MiroliaPort.writeDataToFile(port);
@@ -1669,7 +1668,6 @@ namespace com.mirolia.device
         {
             String h = extractHost();
             String p = extractPort();
-            bool s = extractSecurePort();
             String result = url;
             if (h != null)
             {
@@ -1678,8 +1676,8 @@ namespace com.mirolia.device
             if (p != null)
             {
                 result = result.Replace("[port]", p);
-                // The scheme comes from the check box (useSecurePort), not from the stored host; s
-                // is not used. The scheme placeholder is filled only when a port was found.
+                // The scheme comes from the check box (useSecurePort), not from the stored host. The
+                // scheme placeholder is filled only when a port was found.
                 if (useSecurePort)
                 {
                     result = result.Replace("[http]", "https");
@@ -1696,7 +1694,7 @@ namespace com.mirolia.device
         {
             String h = txtHost.Text;
             String p = txtSvrPort.Text;
-            String result = url;
+            String result;
             // This builds only scheme, host and port, which are stored as "host". getURL later
             // adds the path from the url template.
             if (useSecurePort)
